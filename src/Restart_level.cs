@@ -14,6 +14,7 @@ public class Restart_level : MonoBehaviour {
         // zero.
         startingPosition = transform.localPosition;
         PlayerPrefs.SetInt("score", 0);
+        delay = Time.time + 1;
     }
 	
 	// Update is called once per frame

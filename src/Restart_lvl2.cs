@@ -10,6 +10,7 @@ public class Restart_lvl2 : MonoBehaviour
     {
         head = Camera.main.GetComponent<StereoController>().Head;
         startingPosition = transform.localPosition;
+        delay = Time.time + 1;
 
     }
 

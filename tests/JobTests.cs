@@ -17,8 +17,10 @@ public class JobTests
     public void GazeLoadsTheLevel(string name, string level)
     {
         PlayerPrefs.SetInt("score", 7);
+        Time.time++;
         Program.Load();
         Assert.Equal(0, PlayerPrefs.GetInt("score", 7));
+        Program.Run(name);
         Program.Run("x");
         for (int frame = 0; frame < 2; frame++) Assert.Contains(name + " red", Program.Run(name));
         Assert.Empty(Program.Run(name));
